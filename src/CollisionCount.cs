@@ -9,8 +9,7 @@ public class CollisionCount : MonoBehaviour
 
     public bool CanCollid;
     /// <summary>
-    /// Because it is static, all instances share the count and it keeps its value across scene
-    /// loads.
+    /// Because it is static, all instances share the count; Start sets it back to 0 for each level.
     /// </summary>
     public static int CollisionCountNumber=0;
     string collsionString;
@@ -20,6 +19,7 @@ public class CollisionCount : MonoBehaviour
     {
         TextString = "No. of Collisions  ";
         CollisionCountInstance = this;
+        CollisionCountNumber = 0;
         StartCoroutine(StringCollision());
     }
     IEnumerator StringCollision()
