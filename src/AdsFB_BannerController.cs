@@ -29,6 +29,7 @@ public class AdsFB_BannerController : MonoBehaviour {
     public void LoadBanner()
     {
             
+        this.adView?.Dispose();
         var adView = new AdView(AdIDs.FBBannerID, AdSize.BANNER_HEIGHT_50);
             this.adView = adView;
             // Register the ad view for callbacks
