@@ -5,7 +5,7 @@ using GssAdSdk;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The start: does Unity's part for one level, where the player's car hits the objects named.
+// Example: does Unity's part for one level, where the player's car hits the objects named.
 public static class Program
 {
     public static GameObject player, level;
